@@ -1,11 +1,27 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace DM2App.Tests
 {
     /// <summary>
-    /// Helpers shared by the tests: the parameter file, and private members of the program's forms.
+    /// MainForm with its window procedure reachable: X11 has no system menu and no device
+    /// broadcast, so the tests deliver those messages.
+    /// </summary>
+    class TestMainForm : MainForm
+    {
+        public void Send(int Msg, IntPtr WParam, IntPtr LParam)
+        {
+            Message m = Message.Create(Handle, Msg, WParam, LParam);
+            WndProc(ref m);
+        }
+    }
+
+    /// <summary>
+    /// Helpers shared by the tests: the parameter file, the mixer stand-in's switches, private
+    /// members of the program's forms and answers to its dialogs.
     /// </summary>
     static class TestMixer
     {
@@ -21,6 +37,76 @@ namespace DM2App.Tests
         {
             typeof(AppParameters).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             return AppParameters.Instance;
+        }
+
+        /// <summary>
+        /// Sets the stand-in's switches and builds MainForm as Program does, with DM2App.xml in
+        /// place so that no message box stops the test.
+        /// </summary>
+        public static TestMainForm NewForm(bool Unplugged = false, int NotReadyReads = 0)
+        {
+            if (!File.Exists(ParameterFile))
+                ReadAppParameters().Serialize();
+            Environment.SetEnvironmentVariable("DM2_STUB_UNPLUGGED", Unplugged ? "1" : "0");
+            Environment.SetEnvironmentVariable("DM2_STUB_NOT_READY_READS", NotReadyReads.ToString());
+            return new TestMainForm();
+        }
+
+        /// <summary>
+        /// A Mixer of its own on the stand-in, with the mixer's defaults restored.
+        /// </summary>
+        public static Mixer OpenMixer(out Hid Device)
+        {
+            Environment.SetEnvironmentVariable("DM2_STUB_UNPLUGGED", "0");
+            Device = new Hid();
+            Device.OpenDevice(AppParameters.Instance.UsbParams.VendorId, AppParameters.Instance.UsbParams.ProductId);
+            Mixer Mixer = new Mixer(Device);
+            Mixer.RestoreSettings();
+            return Mixer;
+        }
+
+        public static T Get<T>(object Owner, string Name)
+        {
+            return (T)Owner.GetType().BaseType.GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Owner);
+        }
+
+        public static object Call(object Owner, string Name, params object[] Arguments)
+        {
+            return typeof(MainForm).GetMethod(Name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Owner, Arguments);
+        }
+
+        /// <summary>
+        /// Answers the next modal dialog that opens on this thread.
+        /// </summary>
+        public static void AnswerDialog(Action<Form> Answer)
+        {
+            Timer Timer = new Timer { Interval = 100 };
+            Timer.Tick += (sender, e) =>
+            {
+                foreach (Form Open in Application.OpenForms)
+                {
+                    if (Open.Modal)
+                    {
+                        Timer.Dispose();
+                        Answer(Open);
+                        return;
+                    }
+                }
+            };
+            Timer.Start();
+        }
+
+        /// <summary>
+        /// Runs the message loop until Done or a few seconds have passed.
+        /// </summary>
+        public static void PumpUntil(Func<bool> Done)
+        {
+            Stopwatch Watch = Stopwatch.StartNew();
+            while (!Done() && Watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }
