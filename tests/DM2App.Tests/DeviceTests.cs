@@ -150,7 +150,7 @@ namespace DM2App.Tests
             using (TestMainForm Form = TestMixer.NewForm())
             {
                 string Shown = null;
-                TestMixer.AnswerDialog(Dialog =>
+                TestMixer.AnswerDialogs(Dialog =>
                 {
                     AboutBox About = Assert.IsType<AboutBox>(Dialog);
                     Shown = About.FirmwareVersion + " " + About.BootloaderVersion;

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -76,24 +78,59 @@ namespace DM2App.Tests
         }
 
         /// <summary>
-        /// Answers the next modal dialog that opens on this thread.
+        /// Answers the modal dialogs that open on this thread, one answer each, in turn.
         /// </summary>
-        public static void AnswerDialog(Action<Form> Answer)
+        public static void AnswerDialogs(params Action<Form>[] Answers)
         {
             Timer Timer = new Timer { Interval = 100 };
+            Form Answered = null;
+            int Next = 0;
             Timer.Tick += (sender, e) =>
             {
                 foreach (Form Open in Application.OpenForms)
                 {
-                    if (Open.Modal)
+                    if (Open.Modal && Open != Answered)
                     {
-                        Timer.Dispose();
-                        Answer(Open);
+                        Answered = Open;
+                        if (++Next == Answers.Length)
+                            Timer.Dispose();
+                        Answers[Next - 1](Open);
                         return;
                     }
                 }
             };
             Timer.Start();
+        }
+
+        /// <summary>
+        /// Types a file name into a file dialog and accepts it.
+        /// </summary>
+        public static Action<Form> ChooseFile(string File)
+        {
+            return Dialog =>
+            {
+                FindControls<ComboBox>(Dialog).First(Box => Box.DropDownStyle == ComboBoxStyle.DropDown).Text = File;
+                ((Button)Dialog.AcceptButton).PerformClick();
+            };
+        }
+
+        static IEnumerable<T> FindControls<T>(Control Parent) where T : Control
+        {
+            foreach (Control Child in Parent.Controls)
+            {
+                if (Child is T Found)
+                    yield return Found;
+                foreach (T Inner in FindControls<T>(Child))
+                    yield return Inner;
+            }
+        }
+
+        /// <summary>
+        /// The text of a Mono message box.
+        /// </summary>
+        public static string MessageText(Form MessageBox)
+        {
+            return (string)MessageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MessageBox);
         }
 
         /// <summary>
