@@ -467,12 +467,12 @@ namespace DM2App
                 try
                 {
                     DeviceSettings NewSettings = new DeviceSettings();
-                    if (NewSettings.Deserialize(OpenFile.FileName, out NewSettings))
+                    if (NewSettings.Deserialize(OpenFile.FileName, out DeviceSettings LoadedSettings))
                     {
                         // Setting the controls fires their change handlers, so while a device is
                         // connected each loaded value is also written to it one by one; with no
                         // device only the form changes.
-                        SetDeviceSettings(NewSettings);
+                        SetDeviceSettings(LoadedSettings);
                     }
                     else
                     {
@@ -525,9 +525,9 @@ namespace DM2App
             DialogResult Result = MessageBox.Show("Restores the device's default settings, overwriting the current settings.\n\r\rContinue?", "Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (Result == DialogResult.Yes)
             {
-                // Only the device is reset here; the form controls keep their old values until
-                // UpdateForm runs again.
+                // The device is reset, then its values are read back into the form.
                 Mixer.RestoreSettings();
+                UpdateForm();
             }
         }
 
