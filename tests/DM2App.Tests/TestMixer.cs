@@ -49,6 +49,7 @@ namespace DM2App.Tests
         {
             if (!File.Exists(ParameterFile))
                 ReadAppParameters().Serialize();
+            ReadAppParameters();
             Environment.SetEnvironmentVariable("DM2_STUB_UNPLUGGED", Unplugged ? "1" : "0");
             Environment.SetEnvironmentVariable("DM2_STUB_NOT_READY_READS", NotReadyReads.ToString());
             return new TestMainForm();
