@@ -25,7 +25,6 @@ namespace DM2App
         /// <summary>
         /// Why the defaults were taken, or empty when the file was read
         /// </summary>
-        [XmlIgnore]
         private string DefaultParametersReason = string.Empty;
 
         /// <summary>

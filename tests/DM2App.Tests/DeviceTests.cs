@@ -13,7 +13,7 @@ namespace DM2App.Tests
         [Fact]
         public void StartWithMixerShowsTheValuesItHolds()
         {
-            Mixer Mixer = TestMixer.OpenMixer(out Hid Device);
+            Mixer Mixer = TestMixer.OpenMixer(out _);
             Mixer.SetGain(MIXER_INPUT.Mixer_Input_Mic, 9);
             Mixer.SetCompressorType(MIXER_INPUT.Mixer_Input_Line, Compressor.COMPRESSOR_TYPE.Medium);
             Mixer.SetEqualizerBand(MIXER_INPUT.Mixer_Input_Bluetooth, Equalizer.EQ_BAND.High, -6);
@@ -33,15 +33,13 @@ namespace DM2App.Tests
                 // The ducker shows as enabled only when Bluetooth, Aux and USB all are.
                 Assert.False(TestMixer.Get<CheckBox>(Form, "DuckerEnableCheckBox").Checked);
                 Assert.Equal(-20, TestMixer.Get<NumericUpDown>(Form, "LineOutLimiterThresholdNumericUpDown").Value);
-                Assert.Equal("1.21", TestMixer.Get<AboutBox>(Form, "AboutBoxDialog").FirmwareVersion);
-                Assert.Equal("1", TestMixer.Get<AboutBox>(Form, "AboutBoxDialog").BootloaderVersion);
             }
         }
 
         [Fact]
         public void ChangingControlsWritesTheirReports()
         {
-            Mixer Mixer = TestMixer.OpenMixer(out Hid Device);
+            Mixer Mixer = TestMixer.OpenMixer(out _);
             using (TestMainForm Form = TestMixer.NewForm())
             {
                 TestMixer.Get<NumericUpDown>(Form, "MicInGainNumericUpDown").Value = 12;
@@ -67,7 +65,7 @@ namespace DM2App.Tests
         [Fact]
         public void MixerNotReadyDisablesFormUntilTimerFindsItReady()
         {
-            Mixer Mixer = TestMixer.OpenMixer(out Hid Device);
+            Mixer Mixer = TestMixer.OpenMixer(out _);
             Mixer.SetTrim(MIXER_INPUT.Mixer_Input_Aux, -3);
             using (TestMainForm Form = TestMixer.NewForm(NotReadyReads: 2))
             {
@@ -146,7 +144,7 @@ namespace DM2App.Tests
         [Fact]
         public void AboutShowsTheVersionsRead()
         {
-            TestMixer.OpenMixer(out Hid Device);
+            TestMixer.OpenMixer(out _);
             using (TestMainForm Form = TestMixer.NewForm())
             {
                 string Shown = null;

@@ -12,7 +12,7 @@ namespace DM2App.Tests
         [Fact]
         public void InputsWithoutASettingThrowArgumentExceptionBeforeReachingTheMixer()
         {
-            Mixer Mixer = TestMixer.OpenMixer(out Hid Device);
+            Mixer Mixer = TestMixer.OpenMixer(out _);
             Environment.SetEnvironmentVariable("DM2_STUB_UNPLUGGED", "1");
 
             Assert.Throws<ArgumentException>(() => Mixer.GetGain(MIXER_INPUT.Mixer_Input_Aux));

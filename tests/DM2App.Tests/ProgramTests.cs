@@ -20,7 +20,7 @@ namespace DM2App.Tests
             ThreadExceptionEventHandler Uncaught = (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), Handler);
             string Caption = null, Shown = null;
             CloseReason? Closed = null;
-            TestMixer.OpenMixer(out Hid Device);
+            TestMixer.OpenMixer(out _);
             TestMainForm Form = TestMixer.NewForm();
             Form.Shown += (sender, e) =>
             {

@@ -18,7 +18,7 @@ namespace DM2App.Tests
         [Fact]
         public void SaveWritesTheFormValuesAndRemembersTheFolder()
         {
-            TestMixer.OpenMixer(out Hid Device);
+            TestMixer.OpenMixer(out _);
             string Folder = NewFolder();
             string File = Path.Combine(Folder, "saved.xml");
             using (TestMainForm Form = TestMixer.NewForm())
@@ -41,7 +41,7 @@ namespace DM2App.Tests
         [Fact]
         public void LoadSetsTheControlsAndWritesThemToTheMixer()
         {
-            Mixer Mixer = TestMixer.OpenMixer(out Hid Device);
+            Mixer Mixer = TestMixer.OpenMixer(out _);
             string File = Path.Combine(NewFolder(), "load.xml");
             DeviceSettings Settings = new DeviceSettings { MicInGain = 21, DuckerAttenuation = -30, MusicInPhonesEnable = true };
             Settings.LineInEqualizerSettings.HPFFrequency = 200;
@@ -86,7 +86,7 @@ namespace DM2App.Tests
         [Fact]
         public void RestoreLeavesMixerAndFormOnTheDefaults()
         {
-            Mixer Mixer = TestMixer.OpenMixer(out Hid Device);
+            Mixer Mixer = TestMixer.OpenMixer(out _);
             using (TestMainForm Form = TestMixer.NewForm())
             {
                 NumericUpDown Gain = TestMixer.Get<NumericUpDown>(Form, "MicInGainNumericUpDown");

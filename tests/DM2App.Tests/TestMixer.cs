@@ -70,7 +70,7 @@ namespace DM2App.Tests
 
         public static T Get<T>(object Owner, string Name)
         {
-            return (T)Owner.GetType().BaseType.GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Owner);
+            return (T)typeof(MainForm).GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Owner);
         }
 
         public static object Call(object Owner, string Name, params object[] Arguments)
