@@ -80,7 +80,7 @@ namespace DM2App
         {
             try
             {
-                using (FileStream reader = new FileStream(FileName, FileMode.Open))
+                using (FileStream reader = new FileStream(FileName, FileMode.Open, FileAccess.Read))
                 {
                     XmlSerializer formatter = new XmlSerializer(typeof(AppParameters));
                     return (AppParameters)formatter.Deserialize(reader);

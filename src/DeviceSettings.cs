@@ -180,7 +180,7 @@ namespace DM2App
             try
             {
                 // Open file for reading
-                reader = new FileStream(File, FileMode.Open);
+                reader = new FileStream(File, FileMode.Open, FileAccess.Read);
                 XmlSerializer formatter = new XmlSerializer(typeof(DeviceSettings));
                 // Elements missing from the file keep the property initializer defaults, so a
                 // partial file still loads.

@@ -81,6 +81,7 @@ namespace DM2App
 
 			// attempt to close the device handle before performing device driver check
 			CloseDevice(m_DeviceHandle);
+			isOpen = false;
 
 			// Exceptions are only logged here, so a failure shows up to the caller as a plain
 			// false.
@@ -138,6 +139,7 @@ namespace DM2App
 									// CloseDevice.
 									m_DeviceHandle = hidHandle;
 									m_DevicePathName = DevicePath;
+									isOpen = true;
 									break;
 								}
 							}
@@ -331,7 +333,7 @@ namespace DM2App
 			ReportBuffer[0] = ReportID;
 
 			// Allow for retries.
-			for (uint i = 0; i < c_FeatureReportRetries; i++)
+			for (uint i = 0; i < Retries; i++)
 			{
 				Result = Api.HidD_GetFeature(m_DeviceHandle, ref ReportBuffer[0], ReportBuffer.Length);
 				if (Result)
@@ -393,7 +395,7 @@ namespace DM2App
 			}
 			catch (Exception ex)
 			{
-				throw new UsbException("System.Reflection.MethodBase.GetCurrentMethod()", ex);
+				throw new UsbException(MethodBase.GetCurrentMethod().ToString(), ex);
 			}
 
 			// Allow for retries.
@@ -494,10 +496,10 @@ namespace DM2App
 
 					//Get the Value caps for the Input report.
 					Api.HIDP_VALUE_CAPS[] InputValueCaps = new Api.HIDP_VALUE_CAPS[myDevCap.NumberInputValueCaps];
-
-					//Free HIDP resources.
-					blnSuccess = Api.HidD_FreePreparsedData(ref PreparsedData);
 				}
+
+				//Free HIDP resources.
+				blnSuccess = Api.HidD_FreePreparsedData(ref PreparsedData);
 			}
 			catch (Exception ex)
 			{
@@ -533,7 +535,7 @@ namespace DM2App
 			bool blnDeviceFound = false;
 
 			// See if we are currently connected to a device already 
-			if (IsOpen && (m_DeviceAttributes.VendorID & 0xFFFF) == unVendorID && (Attributes.VendorID & 0xFFFF) == unProductID)
+			if (IsOpen && (m_DeviceAttributes.VendorID & 0xFFFF) == unVendorID && (m_DeviceAttributes.ProductID & 0xFFFF) == unProductID)
 			{
 				blnDeviceFound = true;
 			}

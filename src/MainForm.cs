@@ -271,15 +271,25 @@ namespace DM2App
 
         private void ReadDeviceSettingsTimer_Tick(object sender, System.EventArgs e)
         {
-            bool Ready = Mixer.GetReadyState();
-            if (Ready)
+            try
             {
+                bool Ready = Mixer.GetReadyState();
+                if (Ready)
+                {
+                    ReadDeviceSettingsTimer.Enabled = false;
+                    Enabled = true;
+                    DeviceStatusRoundButton.BackColor = Color.Green;
+                    // The timer runs on the UI thread, so Invoke here only runs UpdateForm
+                    // synchronously.
+                    Invoke((MethodInvoker)UpdateForm);
+                }
+            }
+            catch (Exception ex)
+            {
+                // Stopped before the message, whose modal loop would run the timer again.
                 ReadDeviceSettingsTimer.Enabled = false;
-                Enabled = true;
-                DeviceStatusRoundButton.BackColor = Color.Green;
-                // The timer runs on the UI thread, so Invoke here only runs UpdateForm
-                // synchronously.
-                Invoke((MethodInvoker)UpdateForm);
+                MessageBox.Show(this, string.Format("Device [VID: {0} PID: {1}] Communication Error:\n\n{2}\n{3}\n.", AppParameters.Instance.UsbParams.VendorId, AppParameters.Instance.UsbParams.ProductId, ex.GetType().ToString(), ex.Message));
+                DeviceRemoved();
             }
         }
 

@@ -12,11 +12,13 @@ namespace DM2App
     {
         protected override void OnPaint(PaintEventArgs e)
         {
-            GraphicsPath GP = new GraphicsPath();
-            GP.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
-            // The region is rebuilt on every paint so it follows size changes. Clicks outside the
-            // ellipse do not reach the button.
-            Region = new Region(GP);
+            using (GraphicsPath GP = new GraphicsPath())
+            {
+                GP.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
+                // The region is rebuilt on every paint so it follows size changes. Clicks outside
+                // the ellipse do not reach the button.
+                Region = new Region(GP);
+            }
             base.OnPaint(e);
         }
     }

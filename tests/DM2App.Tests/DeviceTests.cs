@@ -83,6 +83,27 @@ namespace DM2App.Tests
         }
 
         [Fact]
+        public void CommunicationErrorWhileWaitingForTheMixerTreatsItAsRemoved()
+        {
+            TestMixer.OpenMixer(out _);
+            using (TestMainForm Form = TestMixer.NewForm(NotReadyReads: 1))
+            {
+                string Shown = null;
+                TestMixer.AnswerDialogs(Message =>
+                {
+                    Shown = TestMixer.MessageText(Message);
+                    Message.Close();
+                });
+                Environment.SetEnvironmentVariable("DM2_STUB_UNPLUGGED", "1");
+                TestMixer.PumpUntil(() => Form.Enabled);
+
+                Assert.Contains("Communication Error", Shown);
+                Assert.Null(Form.Mixer);
+                Assert.Equal(Color.White, TestMixer.Get<RoundButton>(Form, "DeviceStatusRoundButton").BackColor);
+            }
+        }
+
+        [Fact]
         public void NoMixerLeavesStatusWhiteAndRestoreDisabled()
         {
             using (TestMainForm Form = TestMixer.NewForm(Unplugged: true))

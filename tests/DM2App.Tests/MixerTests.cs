@@ -37,6 +37,12 @@ namespace DM2App.Tests
             Assert.False(Device.FindDevice(VendorId + 1, ProductId));
             Environment.SetEnvironmentVariable("DM2_STUB_UNPLUGGED", "1");
             Assert.False(Device.FindDevice(VendorId, ProductId));
+
+            // The open mixer answers for itself and keeps its path, which removals are matched to.
+            TestMixer.OpenMixer(out Hid Open);
+            string Path = Open.DevicePathName;
+            Assert.True(Open.FindDevice(VendorId, ProductId));
+            Assert.Equal(Path, Open.DevicePathName);
         }
     }
 }

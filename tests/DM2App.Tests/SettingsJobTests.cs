@@ -47,11 +47,16 @@ namespace DM2App.Tests
             Settings.LineInEqualizerSettings.HPFFrequency = 200;
             Settings.MicInCompressorSettings.Threshold = -10;
             Assert.True(Settings.Serialize(File));
+            // A read-only file, also held by a reader that shares reading alone: root may open a
+            // read-only file for writing, but not one that such a reader holds.
+            System.IO.File.SetAttributes(File, FileAttributes.ReadOnly);
 
             using (TestMainForm Form = TestMixer.NewForm())
+            using (new FileStream(File, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                TestMixer.AnswerDialogs(TestMixer.ChooseFile(File));
-                TestMixer.Call(Form, "LoadButton_Click", Form, EventArgs.Empty);
+                // An error message, should one come, is closed and leaves the controls as they were.
+                using (TestMixer.AnswerDialogs(TestMixer.ChooseFile(File), Error => Error.Close()))
+                    TestMixer.Call(Form, "LoadButton_Click", Form, EventArgs.Empty);
 
                 Assert.Equal(21, TestMixer.Get<NumericUpDown>(Form, "MicInGainNumericUpDown").Value);
                 Assert.Equal(200, TestMixer.Get<Equalizer>(Form, "LineInEqualizer").HPFFrequency);

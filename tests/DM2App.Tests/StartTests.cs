@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -20,8 +21,10 @@ namespace DM2App.Tests
             new TestMainForm().Dispose();
             Assert.Contains("Error reading parameter file: " + TestMixer.ParameterFile, Shown);
 
+            // Read too while a reader that shares reading alone holds it, as a read-only file is.
             string Error = string.Empty;
-            Assert.False(TestMixer.ReadAppParameters().UsingDefaultParameters(ref Error));
+            using (new FileStream(TestMixer.ParameterFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.False(TestMixer.ReadAppParameters().UsingDefaultParameters(ref Error));
             Assert.Equal(string.Empty, Error);
         }
     }

@@ -79,9 +79,10 @@ namespace DM2App.Tests
         }
 
         /// <summary>
-        /// Answers the modal dialogs that open on this thread, one answer each, in turn.
+        /// Answers the modal dialogs that open on this thread, one answer each, in turn, until
+        /// all are given or the returned timer is disposed.
         /// </summary>
-        public static void AnswerDialogs(params Action<Form>[] Answers)
+        public static Timer AnswerDialogs(params Action<Form>[] Answers)
         {
             Timer Timer = new Timer { Interval = 100 };
             Form Answered = null;
@@ -101,6 +102,7 @@ namespace DM2App.Tests
                 }
             };
             Timer.Start();
+            return Timer;
         }
 
         /// <summary>
