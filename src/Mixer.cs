@@ -1,11 +1,5 @@
 using System;
-using System.Windows.Forms;
-using System.Resources;
 using System.Text;
-using System.Runtime.CompilerServices;
-
-using Equalizer = DM2App.Equalizer;
-using DM2App;
 
 namespace DM2App
 {
