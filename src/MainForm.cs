@@ -98,7 +98,7 @@ namespace DM2App
                 {
                     case IDM_ABOUT:
                     {
-                        DialogResult result = AboutBoxDialog.ShowDialog();
+                        AboutBoxDialog.ShowDialog();
                         break;
                     }
                 }
@@ -215,8 +215,7 @@ namespace DM2App
             }
             catch (Exception ex)
             {
-                MethodBase mth = null;
-                Debug.WriteLine("{0} {1}", mth != null ? mth.ToString() : null, ex);
+                Debug.WriteLine(MethodBase.GetCurrentMethod() + ": " + ex.ToString());
             }
             return Result;
         }
@@ -388,14 +387,11 @@ namespace DM2App
         {
             if (Mixer != null && !DeviceConnectInit)
             {
-                bool Enable;
-                if (DuckerEnableCheckBox.Checked) Enable = true;
-                else Enable = false;
                 // Ducking is always set on all three inputs together so that the device state
                 // matches the all-or-nothing reading in UpdateForm.
-                Mixer.SetDuckerEnable(Mixer.MIXER_INPUT.Mixer_Input_Bluetooth, Enable);
-                Mixer.SetDuckerEnable(Mixer.MIXER_INPUT.Mixer_Input_Aux, Enable);
-                Mixer.SetDuckerEnable(Mixer.MIXER_INPUT.Mixer_Input_USB, Enable);
+                Mixer.SetDuckerEnable(Mixer.MIXER_INPUT.Mixer_Input_Bluetooth, DuckerEnableCheckBox.Checked);
+                Mixer.SetDuckerEnable(Mixer.MIXER_INPUT.Mixer_Input_Aux, DuckerEnableCheckBox.Checked);
+                Mixer.SetDuckerEnable(Mixer.MIXER_INPUT.Mixer_Input_USB, DuckerEnableCheckBox.Checked);
             }
         }
 
@@ -419,10 +415,7 @@ namespace DM2App
         {
             if (Mixer != null && !DeviceConnectInit)
             {
-                bool Enable;
-                if (MusicInPhonesEnableCheckBox.Checked) Enable = true;
-                else Enable = false;
-                Mixer.SetMusicInPhonesEnable(Mixer.MIXER_INPUT.Mixer_Input_Bluetooth, Enable);
+                Mixer.SetMusicInPhonesEnable(Mixer.MIXER_INPUT.Mixer_Input_Bluetooth, MusicInPhonesEnableCheckBox.Checked);
             }
         }
 
@@ -454,10 +447,7 @@ namespace DM2App
         {
             if (Mixer != null && !DeviceConnectInit)
             {
-                bool Enable;
-                if (LineOutPadCheckBox.Checked) Enable = true;
-                else Enable = false;
-                Mixer.SetPadEnable(Mixer.MIXER_OUTPUT.Mixer_Output_Line, Enable);
+                Mixer.SetPadEnable(Mixer.MIXER_OUTPUT.Mixer_Output_Line, LineOutPadCheckBox.Checked);
             }
         }
 
