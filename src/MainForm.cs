@@ -187,7 +187,7 @@ namespace DM2App
             return Result;
         }
 
-        private bool DeviceNameMatch(Message m, string sHdcDevicePathName)
+        private bool DeviceNameMatch(Message m, string sHidDevicePathName)
         {
             bool Result = false;
             try
@@ -209,7 +209,7 @@ namespace DM2App
                     Marshal.PtrToStructure(m.LParam, devBroadcastDeviceInterface);
                     string sDevBroadcastDeviceInterfaceName = new string(devBroadcastDeviceInterface.dbcc_name, 0, nSize);
                     Debug.WriteLine("Device Name (from connect/disconnect message) = " + sDevBroadcastDeviceInterfaceName);
-                    if (String.Compare(sDevBroadcastDeviceInterfaceName, sHdcDevicePathName, true) == 0)
+                    if (String.Compare(sDevBroadcastDeviceInterfaceName, sHidDevicePathName, true) == 0)
                         Result = true;
                 }
             }
