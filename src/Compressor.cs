@@ -53,7 +53,7 @@ namespace DM2App
             get { return (int)ThresholdNumericUpDown.Value; }
             // A value outside -40 .. 0 throws ArgumentOutOfRangeException from NumericUpDown
             // instead of being clamped; callers loading a file must pass values in range.
-            set { ThresholdNumericUpDown.Value = (decimal)value; }
+            set { ThresholdNumericUpDown.Value = value; }
         }
 
         /// <summary>

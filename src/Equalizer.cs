@@ -56,7 +56,7 @@ namespace DM2App
             get { return (int)LowNumericUpDown.Value; }
             // Values outside -12 .. 12 throw ArgumentOutOfRangeException from NumericUpDown rather
             // than being clamped.
-            set { LowNumericUpDown.Value = (decimal) value; }
+            set { LowNumericUpDown.Value = value; }
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace DM2App
         public int Mid
         {
             get { return (int)MidNumericUpDown.Value; }
-            set { MidNumericUpDown.Value = (decimal) value; }
+            set { MidNumericUpDown.Value = value; }
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace DM2App
         public int High
         {
             get { return (int)HighNumericUpDown.Value; }
-            set { HighNumericUpDown.Value = (decimal) value; }
+            set { HighNumericUpDown.Value = value; }
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace DM2App
             get { return (int) HPFNumericUpDown.Value; }
             // Range is 50 .. 250 in steps of 25. A value inside the range but off the step, such
             // as 60, is accepted as is; one outside throws.
-            set { HPFNumericUpDown.Value = (decimal) value; }
+            set { HPFNumericUpDown.Value = value; }
         }
 
         /// <summary>
