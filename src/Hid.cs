@@ -388,7 +388,7 @@ namespace DM2App
 			try
 			{
 				// Create byte array to accommodate the report data + 1 for byte i.e. Report ID
-				ReportBuffer = new byte[(int)m_Capabilities.FeatureReportByteLength];
+				ReportBuffer = new byte[m_Capabilities.FeatureReportByteLength];
 				// The report ID must be the first byte; the data is copied in from index 1.
 				ReportBuffer[0] = ReportID;
 				ReportData.CopyTo(ReportBuffer, 1);
@@ -455,19 +455,15 @@ namespace DM2App
 		#region GetDeviceCapabilities
 		private Api.HIDP_CAPS GetDeviceCapabilities(System.Runtime.InteropServices.SafeHandle Handle)
 		{
-			Byte[] securityDescriptor = new byte[30];
-			string securityDescriptorString;
 			IntPtr PreparsedData = new IntPtr();
 			int Result;
 			bool blnSuccess = false;
-			byte[] productName = new byte[1024];
 			Api.HIDP_CAPS myDevCap = new Api.HIDP_CAPS();
 
 			try
 			{
 				//Get the Win32 preparsed data structures for a device interface's top-level collections 
 				if (Handle != null) blnSuccess = Api.HidD_GetPreparsedData(Handle, ref PreparsedData);
-				securityDescriptorString = System.Convert.ToBase64String(securityDescriptor);
 
 				//Get a device's capabilities
 				Result = Api.HidP_GetCaps(PreparsedData, ref myDevCap);
@@ -493,9 +489,6 @@ namespace DM2App
 					Debug.WriteLine("\tNumber of Feature Value Caps: " + myDevCap.NumberFeatureValueCaps.ToString());
 					Debug.WriteLine("\tNumber of Feature Data Indices: " + myDevCap.NumberFeatureDataIndices.ToString());
 					Debug.WriteLine("");
-
-					//Get the Value caps for the Input report.
-					Api.HIDP_VALUE_CAPS[] InputValueCaps = new Api.HIDP_VALUE_CAPS[myDevCap.NumberInputValueCaps];
 				}
 
 				//Free HIDP resources.
@@ -638,11 +631,6 @@ namespace DM2App
 	class UsbException : System.ApplicationException
 	{
 		public UsbException(string Message) : base(Message) { }
-		public UsbException(string Message, Exception innerException) : base(Message, innerException)
-		{
-			// The formatted string is discarded; Message stays exactly the text passed to the base
-			// constructor.
-			string.Format("{0} - {1}", Message, innerException?.Message);
-		}
+		public UsbException(string Message, Exception innerException) : base(Message, innerException) { }
 	}
 }
