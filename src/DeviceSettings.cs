@@ -43,7 +43,7 @@ namespace DM2App
         public EqualizerSettings MicInEqualizerSettings { get; set; } = new EqualizerSettings();
 
         /// <summary>
-        /// Microphone Input, Priority Path
+        /// Microphone Input Phantom Power
         /// </summary>
         [XmlElement(ElementName = "Mic_In_PP")]
         public bool MicInPP { get; set; } = false;
